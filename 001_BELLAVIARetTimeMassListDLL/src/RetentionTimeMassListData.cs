@@ -1,6 +1,7 @@
 using BELLAVIA.RetentionTimeMassList;
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 
 namespace BELLAVIA.RetTimeMassListDLL
 {
@@ -274,6 +275,42 @@ namespace BELLAVIA.RetTimeMassListDLL
         public void SetMassDecPl(uint MassDecPl)
         {
             m_MassDecPl = MassDecPl;
+        }
+
+        /// <summary>
+        /// Opens the dialog on a copy of data with these limits, owned by the caller's window. OK
+        /// copies the edited list back into data and returns true; Cancel leaves data as it was.
+        /// </summary>
+        public bool ShowDialog(int hWndParent, CRetentionTimeMassListData data, ref string errorText)
+        {
+            bool result = false;
+            try
+            {
+                CRetTimeMassListData managed = new CRetTimeMassListData();
+                CRetTimeMassListDLL.CopyToManaged(data, managed);
+                using (CTimeMassListDlg dlg = new CTimeMassListDlg(managed))
+                {
+                    dlg.TimeSecLL = m_TimeSecLL;
+                    dlg.TimeSecUL = m_TimeSecUL;
+                    dlg.ToleranceSecLL = m_ToleranceSecLL;
+                    dlg.ToleranceSecUL = m_ToleranceSecUL;
+                    dlg.MassLL = m_MassLL;
+                    dlg.MassUL = m_MassUL;
+                    dlg.TimeSliceSecLL = m_TimeSliceSecLL;
+                    dlg.TimeSliceSecUL = m_TimeSliceSecUL;
+                    dlg.MassDecPl = m_MassDecPl;
+                    if (DialogResult.OK == dlg.ShowDialog(new CConvertWin32Hwnd(hWndParent)))
+                    {
+                        CRetTimeMassListDLL.CopyFromManaged(dlg.RetTimeMassListData, data);
+                        result = true;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                CRetTimeMassListDLL.SetErrorText(ex, ref errorText);
+            }
+            return result;
         }
     }
 

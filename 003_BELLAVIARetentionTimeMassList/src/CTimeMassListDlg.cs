@@ -66,7 +66,7 @@ namespace BELLAVIA.RetentionTimeMassList
         private uint m_ClientMsgApply;
         private uint m_ClientMsgOn;
         /// <summary>
-        /// Set only while DeleteAll clears the grid. RowValidating and RowsRemoved then skip their
+        /// Set while DeleteAll clears the grid or the columns are set up. RowValidating and RowsRemoved then skip their
         /// work, so rebuilding the grid does not empty or overwrite the list it is being rebuilt
         /// from.
         /// </summary>
@@ -340,7 +340,11 @@ namespace BELLAVIA.RetentionTimeMassList
         /// </summary>
         private void InitializeDataGridView()
         {
+            // Mono's grid reports its placeholder row as removed for each column added; the guard
+            // keeps those reports from removing list entries.
+            m_DeletingAll = true;
             dataGridView.ColumnCount = 4;
+            m_DeletingAll = false;
             dataGridView.ColumnHeadersVisible = true;
             dataGridView.AllowUserToResizeColumns = false;
             dataGridView.AllowUserToResizeRows = false;
@@ -359,6 +363,15 @@ namespace BELLAVIA.RetentionTimeMassList
             dataGridView.Columns[3].FillWeight = 80;
             UpdateDataGridView();
             dataGridView.CellValidating += new DataGridViewCellValidatingEventHandler(dataGridView_CellValidating);
+            // Mono's grid raises neither RowsAdded for the row it appends while the user types nor
+            // RowValidating; its UserAddedRow, RowLeave and Leave stand in for them.
+            dataGridView.UserAddedRow += (s, e) => dataGridView_RowsAdded(s, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
+            dataGridView.RowLeave += (s, e) => dataGridView_RowValidating(s, new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
+            dataGridView.Leave += (s, e) =>
+            {
+                if (dataGridView.CurrentRow != null)
+                    dataGridView_RowValidating(s, new DataGridViewCellCancelEventArgs(0, dataGridView.CurrentRow.Index));
+            };
         }
 
         #endregion
