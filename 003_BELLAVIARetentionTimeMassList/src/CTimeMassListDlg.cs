@@ -503,11 +503,12 @@ namespace BELLAVIA.RetentionTimeMassList
         /// <summary>
         /// e.Cancel is never set, so an invalid value is committed with an error mark rather than
         /// holding focus. In minutes mode the second limits are divided by 60, e.g. 4294967 s gives
-        /// about 71582.78 min.
+        /// about 71582.78 min. Mono's grid validates the first value typed into the new row while
+        /// the row is still the new one, so only an empty new row is skipped.
         /// </summary>
         private void dataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (dataGridView.Rows[e.RowIndex].IsNewRow)
+            if (dataGridView.Rows[e.RowIndex].IsNewRow && 0 == e.FormattedValue.ToString().Length)
             {
                 return;
             }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,8 +11,8 @@ using Xunit;
 namespace BELLAVIA.RetentionTimeMassList.Tests
 {
     /// <summary>
-    /// Drives the forms as a user would: the grid's cells, the buttons, and the modal boxes, which
-    /// a WinForms timer answers while they run.
+    /// Drives the forms as a user would: the grid's cells, the buttons, and the modal boxes and
+    /// dialogs, which a WinForms timer answers while they run.
     /// </summary>
     internal static class Ui
     {
@@ -18,57 +21,103 @@ namespace BELLAVIA.RetentionTimeMassList.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        public static DataGridView Grid(Form form)
+        {
+            return Find<DataGridView>(form, "dataGridView");
+        }
+
         public static string[] Row(DataGridView grid, int row)
         {
             return grid.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue.ToString()).ToArray();
         }
 
+        public static void TypeCell(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+        }
+
         /// <summary>
-        /// Types the cells of a row one by one, then leaves the row, so the grid validates it.
+        /// Types the cells of a row one by one, then moves to the new row, so the grid validates it.
         /// </summary>
         public static void TypeRow(DataGridView grid, int row, params string[] cells)
         {
             for (int i = 0; i < cells.Length; i++)
-            {
-                grid.CurrentCell = grid.Rows[row].Cells[i];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = cells[i];
-                grid.NotifyCurrentCellDirty(true);
-                grid.EndEdit();
-            }
-            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+                TypeCell(grid, row, i, cells[i]);
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
         }
 
         public static void Click(Form form, string text)
         {
-            Button button = AllControls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == text);
-            button.PerformClick();
+            Buttons(form).First(b => b.Text.Replace("&", "") == text).PerformClick();
         }
 
         /// <summary>
-        /// Once a modal form holding a button named text opens, runs answer on it and stops.
+        /// Once the newest open form holds a button named text, runs answer on it. An exception
+        /// closes that form, so that no modal loop waits for ever.
         /// </summary>
         public static void WhenShown(string text, Action<Form> answer)
         {
-            Timer timer = new Timer { Interval = 200 };
+            Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible &&
-                    AllControls(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == text));
-                if (form == null)
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (form == null || !Buttons(form).Any(b => b.Text.Replace("&", "") == text))
                     return;
                 timer.Dispose();
-                answer(form);
+                try
+                {
+                    answer(form);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex);
+                    form.Close();
+                }
             };
             timer.Start();
         }
 
-        public static void Answer(string buttonText)
+        /// <summary>
+        /// Presses button on the next message box, and adds the box's text to messages.
+        /// </summary>
+        public static void Answer(string button, List<string> messages = null)
         {
-            WhenShown(buttonText, form => Click(form, buttonText));
+            WhenShown(button, form =>
+            {
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (messages != null)
+                    messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                Click(form, button);
+            });
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        /// <summary>
+        /// Answers the next file dialog with the given file.
+        /// </summary>
+        public static void OpenFile(string path)
+        {
+            WhenShown("Open", form =>
+            {
+                AllControls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Click(form, "Open");
+            });
+        }
+
+        public static string NewMethodPath()
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "Run1.m");
+        }
+
+        private static IEnumerable<Button> Buttons(Form form)
+        {
+            return AllControls(form).OfType<Button>();
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
