@@ -66,9 +66,9 @@ namespace BELLAVIA.RetentionTimeMassList
         private uint m_ClientMsgApply;
         private uint m_ClientMsgOn;
         /// <summary>
-        /// Set while DeleteAll clears the grid or the columns are set up. RowValidating and RowsRemoved then skip their
-        /// work, so rebuilding the grid does not empty or overwrite the list it is being rebuilt
-        /// from.
+        /// Set while DeleteAll clears the grid or the columns are added. RowValidating and
+        /// RowsRemoved then skip their work, so rebuilding the grid does not empty or overwrite the
+        /// list it is being rebuilt from.
         /// </summary>
         private bool m_DeletingAll = false;
         /// <summary>

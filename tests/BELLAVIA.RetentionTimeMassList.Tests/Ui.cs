@@ -56,16 +56,17 @@ namespace BELLAVIA.RetentionTimeMassList.Tests
         }
 
         /// <summary>
-        /// Once the newest open form holds a button named text, runs answer on it. An exception
-        /// closes that form, so that no modal loop waits for ever.
+        /// Once a form opened after this call is the newest one and holds a button named text, runs
+        /// answer on it. An exception closes that form, so that no modal loop waits for ever.
         /// </summary>
         public static void WhenShown(string text, Action<Form> answer)
         {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                if (form == null || !Buttons(form).Any(b => b.Text.Replace("&", "") == text))
+                if (form == null || before.Contains(form) || !Buttons(form).Any(b => b.Text.Replace("&", "") == text))
                     return;
                 timer.Dispose();
                 try
