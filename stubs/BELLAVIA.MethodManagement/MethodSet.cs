@@ -114,6 +114,8 @@ namespace BELLAVIA.MethodManagement
 
         internal void Save(XElement root)
         {
+            if (HasErrors)
+                throw new InvalidOperationException("The method set can't be opened.");
             root.Save(System.IO.Path.Combine(m_Folder, MetaDataFile));
         }
 
