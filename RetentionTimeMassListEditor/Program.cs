@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using BELLAVIA.RetentionTimeMassList;
 
@@ -18,15 +19,19 @@ namespace BELLAVIA.RetentionTimeMassListEditor
         }
 
         /// <summary>
-        /// Reads the method's list when its file is there; otherwise the editor starts empty.
+        /// Reads the method's list when its file is there; otherwise the editor starts empty. A list
+        /// file that can't be read is reported, and the editor starts on no method, so that Save
+        /// can't overwrite it.
         /// </summary>
         public static CTimeMassListDlg OpenEditor(string methodPath)
         {
             CRetTimeMassListData data = new CRetTimeMassListData();
             string errorText = "";
-            if (methodPath.Length > 0)
+            if (methodPath.Length > 0 && !CPersist.ReadDataFromFile(methodPath, CSubmethodProperties.GetFileName(), ref data, ref errorText)
+                && File.Exists(Path.Combine(methodPath, CSubmethodProperties.GetFileName())))
             {
-                CPersist.ReadDataFromFile(methodPath, CSubmethodProperties.GetFileName(), ref data, ref errorText);
+                MessageBox.Show(errorText, CTimeMassListDlg.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                methodPath = "";
             }
             CTimeMassListDlg editor = new CTimeMassListDlg(data);
             editor.SetEditorMode(methodPath, true);

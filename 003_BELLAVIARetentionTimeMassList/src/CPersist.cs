@@ -24,14 +24,12 @@ namespace BELLAVIA.RetentionTimeMassList
         {
             bool successWrite = false;
 
-            // Runs before the try, so a failure creating the folder throws instead of returning
-            // false with error text.
-            Directory.CreateDirectory(path);
             string filePath = Path.Combine(path, file);
             string errorMessage = "Can't write the file" + "\n" + filePath;
 
             try
             {
+                Directory.CreateDirectory(path);
                 // File.Delete does nothing when the file is absent; either way any previous
                 // content is gone before serializing starts.
                 File.Delete(filePath);

@@ -96,7 +96,12 @@ namespace BELLAVIA.RetentionTimeMassList
 
             int i = 0;
             for (; i < src.Count - 1; i++)
-                ret.Add(new CRange(src[i].Last + fAccuracy, src[i + 1].First - fAccuracy));
+            {
+                CRange gap = new CRange(src[i].Last + fAccuracy, src[i + 1].First - fAccuracy);
+                // No gap between ranges closer than twice the accuracy.
+                if (gap.First < gap.Last)
+                    ret.Add(gap);
+            }
 
             CRange last = new CRange(src[i].Last + fAccuracy, rgValid.Last);
             // No trailing gap when src ends at or above the valid end.

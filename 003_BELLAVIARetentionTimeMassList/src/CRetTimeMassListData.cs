@@ -38,8 +38,8 @@ namespace BELLAVIA.RetentionTimeMassList
                         }
                         else
                         {
-                            // Differing counts always give 1, whichever list is longer.
-                            result = 1;
+                            // Differing counts order by count.
+                            result = m_RetTimeMassList.Count.CompareTo(other.m_RetTimeMassList.Count);
                         }
                     }
                 }

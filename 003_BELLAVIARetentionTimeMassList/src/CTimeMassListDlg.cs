@@ -1133,9 +1133,10 @@ namespace BELLAVIA.RetentionTimeMassList
         }
         /// <summary>
         /// In editor mode, asks whether to save changed data before opening another method. Cancel
-        /// aborts the open. Yes saves in place, or through Save As when the method is not writable.
-        /// After reading, the baseline is reset so the opened data counts as unchanged, and write
-        /// permission follows the opened method set.
+        /// aborts the open. Yes saves in place, or through Save As when the method is not writable;
+        /// a failed save aborts the open. A list that can't be read is reported and the current one
+        /// kept. After reading, the baseline is reset so the opened data counts as unchanged, and
+        /// write permission follows the opened method set.
         /// </summary>
         private void Open_Click(object sender, EventArgs e)
         {
@@ -1159,7 +1160,10 @@ namespace BELLAVIA.RetentionTimeMassList
                                 if (m_WriteEnabled)
                                 {
                                     IMethodSet SaveMethodSet = MethodSet.OpenOrCreateMethodSet(m_MethodPath);
-                                    SaveRtmlPart(SaveMethodSet, false, "");
+                                    if (!SaveRtmlPart(SaveMethodSet, false, ""))
+                                    {
+                                        return;
+                                    }
                                 }
                                 else
                                 {
@@ -1191,8 +1195,13 @@ namespace BELLAVIA.RetentionTimeMassList
                 Registry.SetValue(m_RegpathRtml, m_RegMethodPath, fileLocationPath);
 
                 string errmsg = "";
-                m_RetTimeMassListData = new CRetTimeMassListData();
-                CPersist.ReadDataFromFile<CRetTimeMassListData>(OpenMethodSet.Path, CSubmethodProperties.GetFileName(), ref m_RetTimeMassListData, ref errmsg);
+                CRetTimeMassListData openedData = new CRetTimeMassListData();
+                if (!CPersist.ReadDataFromFile<CRetTimeMassListData>(OpenMethodSet.Path, CSubmethodProperties.GetFileName(), ref openedData, ref errmsg))
+                {
+                    MessageBox.Show(this, "Can't read the " + ListName + "\n\nErrormessage:\n" + errmsg, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                m_RetTimeMassListData = openedData;
 
                 m_RtmlListDataPrev = new CRetTimeMassListData(m_RetTimeMassListData);
                 WriteEnabled = !OpenMethodSet.IsReadOnly && !OpenMethodSet.IsSOP;
@@ -1205,7 +1214,8 @@ namespace BELLAVIA.RetentionTimeMassList
         /// Part name rule: unless a name is forced, a method holding nothing or only this part gets
         /// "&lt;method name&gt;.m". An empty name also falls back to that. An existing part with
         /// files has its revision raised and is renamed; otherwise part metadata is added with the
-        /// data file name. Exceptions are reported and return false.
+        /// data file name. Only a written list becomes the baseline; failures are reported and
+        /// return false.
         /// </summary>
         private bool SaveRtmlPart(IMethodSet methodSet, bool bSetPartName, string partName)
         {
@@ -1255,8 +1265,10 @@ namespace BELLAVIA.RetentionTimeMassList
                 {
                     MessageBox.Show("Can't write the " + ListName + "\n\nErrormessage:\n" + errmsg, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-
-                m_RtmlListDataPrev = new CRetTimeMassListData(m_RetTimeMassListData);
+                else
+                {
+                    m_RtmlListDataPrev = new CRetTimeMassListData(m_RetTimeMassListData);
+                }
             }
             catch (Exception ex)
             {
@@ -1370,8 +1382,8 @@ namespace BELLAVIA.RetentionTimeMassList
 
         /// <summary>
         /// Outside editor mode, or when nothing changed, closing is always allowed. In editor mode
-        /// a changed list prompts: No closes, Yes saves in place or through Save As, and Cancel
-        /// keeps the form open.
+        /// a changed list prompts: No closes, Yes saves in place or through Save As and closes once
+        /// saved, and Cancel keeps the form open.
         /// </summary>
         private bool CanBeClosed()
         {
@@ -1395,8 +1407,7 @@ namespace BELLAVIA.RetentionTimeMassList
                                 if (m_WriteEnabled)
                                 {
                                     IMethodSet SaveMethodSet = MethodSet.OpenOrCreateMethodSet(m_MethodPath);
-                                    SaveRtmlPart(SaveMethodSet, false, "");
-                                    bCanBeClosed = true;
+                                    bCanBeClosed = SaveRtmlPart(SaveMethodSet, false, "");
                                 }
                                 else
                                 {
@@ -1447,7 +1458,7 @@ namespace BELLAVIA.RetentionTimeMassList
         {
             // A PackageCode of 1 selects one display name for DataGeneral; any other value selects
             // the other.
-            int pkgCode = (int)Registry.GetValue(m_RegpathPcode, "PackageCode", 0);
+            int pkgCode = (int)(Registry.GetValue(m_RegpathPcode, "PackageCode", 0) ?? 0);
             Dictionary<SubmethodType, string> altNames = new Dictionary<SubmethodType, string>();
             string dialogTitleProteoScape = "esquireControl";
             string dialogTitle3k = "6300 Series TrapControl";

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BELLAVIA.MethodManagement;
 using BELLAVIA.RetentionTimeMassListEditor;
@@ -68,6 +70,69 @@ namespace BELLAVIA.RetentionTimeMassList.Tests
                 Assert.Equal(staysOpen, editor.Visible);
                 Assert.Equal(staysOpen, !File.Exists(Path.Combine(methodPath, CSubmethodProperties.GetFileName())));
             }
+        }
+
+        [Fact]
+        public void AFailedSaveKeepsTheChangesUnsavedAndTheFormOpen()
+        {
+            string methodPath = Ui.NewMethodPath();
+            using (CTimeMassListDlg editor = Program.OpenEditor(methodPath))
+            {
+                editor.Show();
+                Ui.TypeRow(Ui.Grid(editor), 0, "1", "1", "500", "");
+                Directory.CreateDirectory(Path.Combine(methodPath, CSubmethodProperties.GetFileName()));
+                List<string> messages = new List<string>();
+                Ui.Answer("OK", messages);
+                Ui.Click(editor, "Save");
+                Assert.True(editor.IsDataChanged());
+
+                bool folderDialogShown = false;
+                Timer folderDialog = null;
+                Ui.Answer("Yes");
+                Ui.WhenShown("OK", box =>
+                {
+                    folderDialog = Ui.WhenShown("Cancel", dialog => { folderDialogShown = true; Ui.Click(dialog, "Cancel"); });
+                    Ui.Click(box, "OK");
+                });
+                Ui.Click(editor, "Open...");
+                folderDialog.Dispose();
+                Assert.False(folderDialogShown);
+
+                Ui.Answer("Yes");
+                Ui.Answer("OK", messages);
+                Ui.Click(editor, "Close");
+                Assert.True(editor.Visible);
+                Assert.Equal(2, messages.Count(m => m.StartsWith("Can't write")));
+            }
+        }
+
+        [Fact]
+        public void AListThatCantBeReadIsReportedAndNeitherShownNorOverwritten()
+        {
+            string methodPath = Ui.NewMethodPath();
+            string listFile = Path.Combine(methodPath, CSubmethodProperties.GetFileName());
+            List<string> messages = new List<string>();
+            using (CTimeMassListDlg editor = Program.OpenEditor(methodPath))
+            {
+                editor.Show();
+                Ui.TypeRow(Ui.Grid(editor), 0, "1", "1", "500", "");
+                Ui.Click(editor, "Save");
+                File.WriteAllText(listFile, "no list");
+                Timer errorBox = null;
+                Ui.WhenShown("OK", dialog => { errorBox = Ui.Answer("OK", messages); Ui.Click(dialog, "OK"); });
+                Ui.Click(editor, "Open...");
+                errorBox.Dispose();
+                Assert.Equal(new[] { "1", "1", "500", "" }, Ui.Row(Ui.Grid(editor), 0));
+            }
+
+            Ui.Answer("OK", messages);
+            using (CTimeMassListDlg editor = Program.OpenEditor(methodPath))
+            {
+                editor.Show();
+                Ui.Click(editor, "Save");
+            }
+            Assert.Equal("no list", File.ReadAllText(listFile));
+            Assert.Equal(2, messages.Count(m => m.Contains("Can't read")));
         }
     }
 }

@@ -58,8 +58,9 @@ namespace BELLAVIA.RetentionTimeMassList.Tests
         /// <summary>
         /// Once a form opened after this call is the newest one and holds a button named text, runs
         /// answer on it. An exception closes that form, so that no modal loop waits for ever.
+        /// Disposing the returned timer stops the waiting.
         /// </summary>
-        public static void WhenShown(string text, Action<Form> answer)
+        public static Timer WhenShown(string text, Action<Form> answer)
         {
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             Timer timer = new Timer { Interval = 100 };
@@ -80,14 +81,15 @@ namespace BELLAVIA.RetentionTimeMassList.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>
         /// Presses button on the next message box, and adds the box's text to messages.
         /// </summary>
-        public static void Answer(string button, List<string> messages = null)
+        public static Timer Answer(string button, List<string> messages = null)
         {
-            WhenShown(button, form =>
+            return WhenShown(button, form =>
             {
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (messages != null)
