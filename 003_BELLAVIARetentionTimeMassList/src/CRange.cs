@@ -98,7 +98,7 @@ namespace BELLAVIA.RetentionTimeMassList
             for (; i < src.Count - 1; i++)
             {
                 CRange gap = new CRange(src[i].Last + fAccuracy, src[i + 1].First - fAccuracy);
-                // No gap between ranges closer than twice the accuracy.
+                // No gap between ranges at most twice the accuracy apart.
                 if (gap.First < gap.Last)
                     ret.Add(gap);
             }
